@@ -1,7 +1,6 @@
 using System;
 using System.Drawing;
 using System.Reflection;
-using System.Runtime.InteropServices;
 using System.Threading;
 using System.Windows.Forms;
 using Xunit;
@@ -16,15 +15,6 @@ namespace Picolor.Tests
 		private const int MOD_CONTROL = 0x0002;
 		private readonly Form_Main form = new Form_Main();
 		private readonly DataGridView grid;
-		#endregion
-
-
-		#region - Import -
-		// The hotkey stand-in, to see whether Ctrl + F12 is still held
-		[DllImport("user32.dll")]
-		private static extern int RegisterHotKey(IntPtr HWnd, int ID, int MOD_KEY, int KEY);
-		[DllImport("user32.dll")]
-		private static extern int UnregisterHotKey(IntPtr HWnd, int ID);
 		#endregion
 
 
@@ -51,6 +41,12 @@ namespace Picolor.Tests
 		private void Call(string name, params object[] args)
 		{
 			typeof(Form_Main).GetMethod(name, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(this.form, args);
+		}
+
+		// Form_Main's own user32.dll import, to see whether Ctrl + F12 is still held
+		private static int Import(string name, params object[] args)
+		{
+			return (int)typeof(Form_Main).GetMethod(name, BindingFlags.NonPublic | BindingFlags.Static).Invoke(null, args);
 		}
 
 		private void Hotkey(int msg, int id)
@@ -169,11 +165,11 @@ namespace Picolor.Tests
 		public void Close_ReleasesTheHotkey()
 		{
 			// Held by the open form
-			Assert.Equal(0, RegisterHotKey(IntPtr.Zero, 1, MOD_CONTROL, (int)Keys.F12));
+			Assert.Equal(0, Import("RegisterHotKey", IntPtr.Zero, 1, MOD_CONTROL, (int)Keys.F12));
 
 			this.form.Close();
-			Assert.NotEqual(0, RegisterHotKey(IntPtr.Zero, 1, MOD_CONTROL, (int)Keys.F12));
-			UnregisterHotKey(IntPtr.Zero, 1);
+			Assert.NotEqual(0, Import("RegisterHotKey", IntPtr.Zero, 1, MOD_CONTROL, (int)Keys.F12));
+			Import("UnregisterHotKey", IntPtr.Zero, 1);
 		}
 		#endregion
 	}
