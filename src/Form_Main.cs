@@ -100,10 +100,23 @@ namespace Picolor
 			// A 1x1 bitmap with the copy placed at its origin, so GetPixel(0, 0) is the pixel
 			// under the cursor.
 			Graphics graphics = Graphics.FromImage(screen_shot);
-			graphics.CopyFromScreen(new Point(x, y), new Point(0, 0), new Size(1, 1));
-			Color pixelColor = screen_shot.GetPixel(0, 0);
-			graphics.Dispose();
-			screen_shot.Dispose();
+			Color pixelColor;
+			try
+			{
+				graphics.CopyFromScreen(new Point(x, y), new Point(0, 0), new Size(1, 1));
+				pixelColor = screen_shot.GetPixel(0, 0);
+			}
+			catch (System.ComponentModel.Win32Exception)
+			{
+				// Screen not readable (locked, secure desktop): keep the last readout
+				return;
+			}
+			finally
+			{
+				// Release both, also when the capture fails
+				graphics.Dispose();
+				screen_shot.Dispose();
+			}
 			
 			// Position
 			this.textBox_Position.Text = String.Format("X = {0} Y = {1}", x, y);
