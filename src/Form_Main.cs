@@ -132,15 +132,15 @@ namespace Picolor
 			// "0a", so the hex code is always six digits.
 			if (r_hex.Length != 2)
 			{
-				r_hex = "0" + r_hex.ToString();
+				r_hex = "0" + r_hex;
 			}
 			if (g_hex.Length != 2)
 			{
-				g_hex = "0" + g_hex.ToString();
+				g_hex = "0" + g_hex;
 			}
 			if (b_hex.Length != 2)
 			{
-				b_hex = "0" + b_hex.ToString();
+				b_hex = "0" + b_hex;
 			}
 			this.textBox_Hex.Text = @"#" + r_hex + g_hex + b_hex;
 			
